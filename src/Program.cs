@@ -50,11 +50,11 @@ namespace Linq_LambadaDemo
             // Group keys come out in first-seen order: 1, 2, 3, 4.
             var q5 = persons.Where(k => k.Age > 10).GroupBy(j => j.JobId).Select(l => l.Key).ToList();
 
-            var aaa = persons.Where(k => k.Age > 10).GroupBy(j => j.JobId);
+            var groupsByJobId = persons.Where(k => k.Age > 10).GroupBy(j => j.JobId);
 
             // Group keys are unique, so ToDictionary cannot hit a duplicate key here.
-            var q5s = aaa.ToDictionary(r => r.Key);
-            var q5ss = aaa.ToDictionary(r => r.Key, rr => rr.Select(r => r.Name));
+            var q5s = groupsByJobId.ToDictionary(r => r.Key);
+            var q5ss = groupsByJobId.ToDictionary(r => r.Key, rr => rr.Select(r => r.Name));
 
             var q6 = persons.Where(k => k.Age > 10).GroupBy(a => new Person() { PId = a.PId, Name = a.Name, Age = a.Age, JobId = a.JobId }).Select(a => a.Key).ToList();
 
