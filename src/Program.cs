@@ -85,11 +85,11 @@ namespace Linq_LambadaDemo
 
             var q19 = persons.Where(k => k.Name.Contains("小")).ToList();
 
-            var q20 = persons.Join(jobs, j => j.JobId, k => k.JobId, (j, k) => new { PId = j.PId, Name = j.Name, Age = j.Age, JobName = k.JobName }).ToList();
+            var q20 = persons.Join(jobs, k => k.JobId, j => j.JobId, (k, j) => new { PId = k.PId, Name = k.Name, Age = k.Age, JobName = j.JobName }).ToList();
 
             // Every person finds a job, so the join is never empty and DefaultIfEmpty adds no null
             // element.
-            var q22 = persons.Join(jobs, j => j.JobId, k => k.JobId, (j, k) => new { PId = j.PId, Name = j.Name, Age = j.Age, JobName = k.JobName }).DefaultIfEmpty().ToList();
+            var q22 = persons.Join(jobs, k => k.JobId, j => j.JobId, (k, j) => new { PId = k.PId, Name = k.Name, Age = k.Age, JobName = j.JobName }).DefaultIfEmpty().ToList();
 
             var q21 = persons.Where(o => o.Age > 10).Take(3).ToList();
 
